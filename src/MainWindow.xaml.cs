@@ -55,24 +55,24 @@ namespace ToastGARDAVAN
             var timeout = TimeSpan.FromMilliseconds(TimeinMillisec);
             var title = "";
             var content = "";
-            var model = "";
+            var buttonCaption = "";
             var version = "";
             // The array always has four entries here, so indexes 0 to 3 cannot go out of range.
             if (args.Length > 0)
             {
                 title = args[0];
                 content = args[1];
-                model = args[2];
+                buttonCaption = args[2];
                 version = args[3];
             }
 
             // An empty third argument falls back to a default button caption.
-            if (model.Length == 0)
-                model = "Got it";
+            if (buttonCaption.Length == 0)
+                buttonCaption = "Got it";
 
             var toastType = ToastTypes.Information;
 
-            _Toaster.Show(title, content, toastType, timeout, model, version, null, false);
+            _Toaster.Show(title, content, toastType, timeout, buttonCaption, version, null, false);
         }
     }
 }
